@@ -20,6 +20,11 @@ namespace USB //注意 命名空间不变 这样就不要修改窗体的代码
         #endregion
 
         
+        public USB()
+        {
+            InitializeComponent();
+        }
+
         private System.ComponentModel.IContainer components = null;
         protected override void Dispose(bool disposing)
         {
