@@ -16,7 +16,7 @@ namespace USB //注意 命名空间不变 这样就不要修改窗体的代码
             static extern Int32 ReadData214x(Int32 pipenum, Byte[] recbuffer, Int32 len, Int32 waittime);
         [DllImport("EasyUSB214x.dll", EntryPoint = "WriteData214x", 
             CharSet = CharSet.Auto, CallingConvention = CallingConvention.StdCall)]
-        static extern Int32 WriteData214x(Int32 pipenum, Byte[] recbuffer, Int32 len, Int32 waittime);
+        static extern Int32 WriteData214x(Int32 pipenum, Byte[] sendbuffer, Int32 len, Int32 waittime);
         #endregion
 
         

@@ -17,11 +17,11 @@ int ReadData214x(int pipenum, unsigned char *recbuffer, int len, int waittime)
     return len;
 }
 
-int WriteData214x(int pipenum, unsigned char *recbuffer, int len, int waittime)
+int WriteData214x(int pipenum, unsigned char *sendbuffer, int len, int waittime)
 {
     if (pipenum != 1 || len > (int)sizeof queue - queued)
         return -1;
-    memcpy(queue + queued, recbuffer, len);
+    memcpy(queue + queued, sendbuffer, len);
     queued += len;
     return len;
 }
